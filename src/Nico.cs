@@ -319,6 +319,8 @@ namespace Brirelor
 		
 				// Show MainFrame
 				m_frmMainFrame = new frmMainFrame();
+				if (ApplicationDeployment.IsNetworkDeployed)
+					CheckForShortcut();
 				// Only exceptions that escape Application.Run reach the handler below.
 				Application.Run(m_frmMainFrame);
 			}

@@ -113,8 +113,8 @@ namespace Brirelor
         {
             // The goal starts at the current daily count, and that count also caps it, so the goal
             // can only stay the same or go down.
-            this.numAnz.Value = Nico.AnzahlZigaretten;
             this.numAnz.Maximum = Nico.AnzahlZigaretten;
+            this.numAnz.Value = Nico.AnzahlZigaretten;
             this.numAnz.Minimum = 0M;
         }
 
