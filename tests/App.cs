@@ -18,6 +18,9 @@ namespace Brirelor.Tests
 	{
 		static Form frame;
 
+		/// <summary>The page that the program opened by itself at its start.</summary>
+		public static string FirstPage;
+
 		public static Form Frame
 		{
 			get
@@ -37,6 +40,7 @@ namespace Brirelor.Tests
 						Thread.Sleep(100);
 						frame = (Form)field.GetValue(null);
 					}
+					FirstPage = Ui(() => frame.MdiChildren.Select(f => f.GetType().Name).SingleOrDefault());
 				}
 				return frame;
 			}

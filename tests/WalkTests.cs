@@ -38,6 +38,8 @@ namespace Brirelor.Tests
 		public void Start_ChoiceAndDate_OpenFagerstroemWithItsHeadline()
 		{
 			DateTime day = new DateTime(2027, 3, 1);
+			Assert.NotNull(App.Frame);
+			Assert.Equal("frmStart", App.FirstPage);
 			App.Restart();
 			Assert.Equal("frmStart", App.Page);
 			App.Set("dtpStartDatum", day);
