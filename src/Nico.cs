@@ -229,12 +229,12 @@ namespace Brirelor
 			// There is nothing to go back to when only the start form is on the stack.
 			m_arrVisitedForms[m_nLastVisited].VisitedForm.Close();
 			m_arrVisitedForms[m_nLastVisited].VisitedForm = null;
+			// Remove last printpart data (the closed form's; the previous form keeps its own)
+			m_arrVisitedForms[m_nLastVisited].PrintPart = "";
 			m_nLastVisited--;
 			// Order matters: the current form is closed, the index drops, and only then is the
 			// previous form shown again.
 			m_arrVisitedForms[m_nLastVisited].VisitedForm.Show();
-			// Remove last printpart data
-			m_arrVisitedForms[m_nLastVisited].PrintPart = "";
 		}
 
 		// Closes all current forms and opens frmStart to start over

@@ -140,7 +140,7 @@ namespace Brirelor.Tests
 		[InlineData(true, true, true, "frmKaffee frmEinsamkeit frmGewicht")]
 		[InlineData(false, true, false, "frmEinsamkeit")]
 		[InlineData(false, false, false, "frmKeinRaucherProfil")]
-		public void Situations_TicksChooseAdvicePagesInOrder_BackReturnsPageByPage(bool kaffee, bool einsamkeit, bool gewicht, string pages)
+		public void Situations_TicksChooseAdvicePagesInOrder_BackReturnsPageByPageWithItsText(bool kaffee, bool einsamkeit, bool gewicht, string pages)
 		{
 			string[] expected = pages.Split(' ');
 			string[] files = { "kaffee.htm", "einsamkeit.htm", "gewicht.htm", "keinprofil.htm" };
@@ -164,6 +164,7 @@ namespace Brirelor.Tests
 			{
 				App.Click("btnZurueck");
 				Assert.Equal(page, App.Page);
+				Assert.EndsWith(Htm(files[Array.IndexOf(forms, page)]), App.Parts);
 			}
 			App.Click("btnZurueck");
 			Assert.Equal("frmRaucherProfil", App.Page);
