@@ -40,10 +40,7 @@ namespace Brirelor
             numAnz.Size = new Size(120, 33);
             numAnz.TabIndex = 16;
             numAnz.TextAlign = HorizontalAlignment.Center;
-            NumericUpDown upDown1 = this.numAnz;
-            int[] bits = new int[4];
-            bits[0] = 40;
-            upDown1.Value = new decimal(bits);
+            numAnz.Value = new decimal(new int[] { 40, 0, 0, 0 });
             this.label3.Font = new Font("Tahoma", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label3.Location = new Point(47, 247);
             this.label3.Name = "label3";
@@ -99,7 +96,7 @@ namespace Brirelor
             string str = "<li>Sie wollen " + this.numAnz.Value.ToString() + " Zigaretten pro Tag beibehalten.</li>";
             // Only the closing tag is added here, so the list this item joins has to be opened by
             // an earlier print part.
-            str = (str + "</ul>");
+            str += "</ul>";
             Nico.AddPrintPart(str);
             Nico.SwitchTo(new frmAbhaengigkeit());
         }
